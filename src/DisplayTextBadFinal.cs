@@ -1,0 +1,164 @@
+using UnityEngine;
+
+/// <summary>
+/// Same dialogue box as DisplayText, but reaching "#" loads "goodendscene". It never sets
+/// UseButton.state to 2 itself, and its use key ignores the menu.
+/// </summary>
+[System.Serializable]
+public class DisplayTextBadFinal : MonoBehaviour {
+
+	public bool CanSkip= true;
+	public string[] dialogue;
+	public int dist;	
+	public bool deleteme;
+	
+	public bool onlyfirsttime;
+	public string nam;
+	
+	public int i;
+	public bool act;
+
+	public bool alreadyread;
+	
+	public bool canadvance;
+	
+	public GUIStyle style;
+
+	public Font usefont;
+	public Texture2D btex;
+
+	public string textvarforbeginningtextscript; //This is not used anywhere else, its only used for the Begin text "MoonMan!!!!" image to trigger and show up after all the text goes away.
+	
+	public virtual void Start () {
+	}
+	
+	public virtual void Update (){
+	bool truevar=true;	
+	
+	// This runs every frame even while inactive, so dialogue must be non-empty and i a valid
+	// index.
+	textvarforbeginningtextscript = dialogue[i]; // see note above for purpose
+	
+	
+	
+		
+		
+		
+		if(act==truevar){
+			// "#" must be the last entry. Advancing past the final line would index beyond the
+			// array.
+			if(dialogue[i]=="#"){
+			
+			Application.LoadLevel("goodendscene");
+		
+			
+			act = false;
+			i=0;
+			
+			UseButton.state = 0;
+			
+			alreadyread = true;
+			
+			if(deleteme==truevar)
+				Destroy(this.gameObject);
+				
+			if(this.gameObject.name=="ExamineHatch")
+			{
+			
+			
+				SwitchingObjectScript d = (SwitchingObjectScript) GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript));
+			
+				d.WentDownHatch=true;
+			
+			
+			
+			}
+			
+			
+			}
+			
+			
+			
+			
+			// A line advances on release after a press. Unlike DisplayText, this does not check
+			// whether a menu is open.
+			if(Input.GetButtonDown("use")  )canadvance=true;
+			if(Input.GetButtonUp("use") && canadvance==truevar)
+			{
+			i=i+1;
+			canadvance= false;
+			}		
+			
+			
+			// Skipping closes the box but never loads the end scene, and it leaves alreadyread
+			// unset.
+			if(Input.GetButtonDown("skip") && CanSkip==truevar)
+			{
+			act = false;
+			i=0;
+			UseButton.state = 0;
+			
+			}
+		
+		
+		}
+			
+	
+	
+	
+	}
+	
+	
+	
+	
+	
+	
+	
+	public virtual void OnGUI(){
+	
+	bool truevar=true;
+	
+		if(act==truevar){
+			// The layout is authored at 1920x1080. At 1280x720 both scale factors are 0.667.
+			float x = 1920.0f;
+			float y = 1080.0f;
+	
+		Vector3 toRight = new Vector3(0, 0, 0); 
+	
+			toRight.x = Screen.width / x;
+			toRight.y = Screen.height / y;
+			toRight.z= 1.0f;
+			// Store current matrix
+		
+	
+	Matrix4x4 oldMatrix = GUI.matrix;
+	
+	// Scale GUI rendering to the screen size
+	GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, toRight);
+	
+	style.alignment = TextAnchor.UpperLeft;
+	
+	
+	style.normal.textColor = Color.white;
+	
+	style.font= usefont;
+	
+	style.wordWrap= true;
+	// The box fills y 900 to 1080 of the 1920x1080 layout.
+	GUI.DrawTexture(Rect.MinMaxRect(0,900,1920,1080), btex);
+	GUI.Label(Rect.MinMaxRect(50,950,1910,1030), dialogue[i], style);
+	
+	
+	// Restore matrix
+	GUI.matrix = oldMatrix;
+	
+	
+	
+		}
+	}
+	
+	
+	
+	
+	public virtual void Main (){}
+	}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DoorButtonScript : MonoBehaviour {
+    public GameObject indicate;
+    // 0.381893
+    // 0.4389329
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool truevar = true;
+        // act is cleared after handling, so each use toggles exactly once.
+        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == truevar))
+        {
+            // When indicate is off, the button moves to local y 0.381893 and indicate is shown.
+            // Using it again restores y 0.4389329 and hides indicate.
+            if ((!indicate.active))
+            {
+				float d = 0.381893f;
+                Vector3 dv = transform.localPosition;
+				float t = d;
+				dv.y = t;
+				transform.localPosition = dv;
+                indicate.active = true;
+            }
+            else
+            {
+				float d = 0.4389329f;
+                Vector3 dv2 = transform.localPosition;
+				float t = d;
+				dv2.y = t;
+				transform.localPosition = dv2;
+                indicate.active = false;
+            }
+            ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act = false;
+            // The click sound plays in both directions.
+            audio.Play();
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DrinkCup : MonoBehaviour {
+
+	
+	
+	
+	public virtual void Start () {
+	
+	
+	}
+	
+	
+	
+	public virtual void Update () {
+	
+	bool truevar=true;
+	
+		
+		 // On use, this starts the DisplayText on this object and hides the cup. Clearing act
+		 // makes it run once per use.
+		 if (((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act==truevar)
+		 {
+		 ((DisplayText)(GetComponent(typeof(DisplayText)))).act=true;
+		 
+		 // Only the renderer is turned off. The object and its colliders stay.
+		 renderer.enabled=false;
+		 
+		 ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act =false;
+		 
+		 	UseButton.state = 2;
+		 
+		 }
+	
+	
+	
+	
+	
+	}
+
+	
+	
+	
+	
+	
+	
+	
+	public virtual void Main (){}
+	}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class EndTeleportScript : MonoBehaviour {
+
+public bool played;
+
+
+
+	public virtual void Start () {
+	}
+	
+	public virtual void Update () {
+	bool truevar = true;
+	
+	
+	// Loads rogernotescene once played is true and the audio has stopped. Nothing here sets
+	// played.
+	if(!audio.isPlaying && played==truevar)
+	
+		{
+		Application.LoadLevel("rogernotescene");
+		}
+	
+	
+	
+	}
+	
+	
+	
+	
+public virtual void Main (){}
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+
+[System.Serializable]
+public class HealthTextTriggerScript : MonoBehaviour {
+
+	public GameObject h1;
+	public GameObject h2;	
+	public GameObject h3;
+	
+	public bool h1done;
+	public bool h2done;
+	public bool h3done;
+	
+	
+	public virtual void Start () {
+	
+	
+	}
+	
+	
+	public virtual void Update () {
+	
+	bool truevar= true;
+	
+	
+	// Messages trigger only after DonePoisonIntro and while not safe. SwitchObject(Clone) must
+	// exist, or Find returns null and this throws.
+	if((((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).DonePoisonIntro==truevar)
+	&& !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe){
+	
+		// Below 75, 50 and 25 health, each message is shown once, as the done flags are never
+		// reset here. A drop from 80 to 20 sets all three in the same frame.
+		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=75) && h1done==false)
+		{
+		
+		((DisplayText)(h1.GetComponent(typeof(DisplayText)))).act = true;
+		
+		// Matches the state DisplayText holds while its box is up.
+		UseButton.state = 2;
+		
+		
+		h1done =true;
+		}
+		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=50) && h2done==false)
+		{
+		
+		((DisplayText)(h2.GetComponent(typeof(DisplayText)))).act = true;
+		
+		UseButton.state = 2;
+		
+		
+		h2done =true;
+		}
+		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=25) && h3done==false)
+		{
+		
+		((DisplayText)(h3.GetComponent(typeof(DisplayText)))).act = true;
+		
+		UseButton.state = 2;
+		
+		
+		h3done =true;
+		}
+	}
+	
+	
+	
+	}
+	
+	
+	
+	
+	
+	
+	
+	public virtual void Main (){}
+	}

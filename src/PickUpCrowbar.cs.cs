@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+ [Serializable]
+public class PickUpCrowbar : MonoBehaviour
+{
+	public GameObject punch;
+
+	public GameObject snd;
+
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool a = true;
+	// Using it removes punch, records the crowbar and destroys this object so it fires once; the
+	// sound plays on snd, not here.
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	{
+		Destroy(punch);
+		snd.audio.Play();
+		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HaveCrowbar = true;
+		Destroy(gameObject);
+	}
+	}
+}

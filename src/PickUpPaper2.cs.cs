@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+ [Serializable]
+public class PickUpPaper2 : MonoBehaviour
+{
+	public GameObject snd;
+
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool a = true;
+	// The sound plays on snd, so it keeps going after this object is destroyed.
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	{
+		snd.audio.Play();
+		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HavePaper2 = true;
+		Destroy(gameObject);
+	}
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+ [Serializable]
+public class PlayerDieScript : MonoBehaviour
+{
+	public bool played;
+
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool a = true;
+	// Once played is set and the death sound has ended, snowscene reloads.
+	if((played==a)&&(!audio.isPlaying))
+	{
+		Application.LoadLevel("snowscene");
+	}
+	}
+}

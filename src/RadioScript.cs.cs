@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+ [Serializable]
+public class RadioScript : MonoBehaviour
+{
+	public bool isplaying;
+
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool a = true;
+	// The radio starts only once; isplaying is never cleared here.
+	if((((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==a)&&(isplaying==false))
+	{
+		audio.Play();
+		isplaying = true;
+	}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SpikeButtonScript : MonoBehaviour
+{
+    public GameObject spikeon;
+    public bool spikeused;
+    public GameObject ssound;
+
+    public SpikeButtonScript()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool k = true;
+        // Fires once per object: spikeused latches after the first press, so later act values are
+        // ignored until the field is reset.
+        if ((((BasicUseObject)(object)GetComponent(typeof(BasicUseObject)))).act == k && !spikeused)
+        {
+            // Moves the button along local z to show it pressed; the spike animation and both
+            // sounds start on the same frame.
+            float a = ((float)0.3408051);
+            Vector3 c = transform.localPosition;
+            float d;
+            c.z = d = a;
+            Transform t;
+            Vector3 e;
+            t = transform;
+            e = c;
+            t.localPosition = e;
+            spikeon.animation.Play();
+            ssound.audio.Play();
+            audio.Play();
+            spikeused = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class SpindleKillPlayer : MonoBehaviour
+{
+    public SpindleKillPlayer()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnCollisionEnter(Collision collision)
+    {
+        print("lol");
+        // Only objects tagged Enemy count, and the played flag on PlayerDieScript keeps the death
+        // sound from replaying on later hits.
+        if (collision.gameObject.tag == "Enemy" && !((((PlayerDieScript)(object)GameObject.Find("PlayerDieObject").GetComponent(typeof(PlayerDieScript)))).played))
+        {
+            GameObject.Find("PlayerDieObject").audio.Play();
+            ((((PlayerDieScript)(object)GameObject.Find("PlayerDieObject").GetComponent(typeof(PlayerDieScript)))).played) = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

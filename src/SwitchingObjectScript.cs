@@ -1,0 +1,235 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class SwitchingObjectScript : MonoBehaviour
+{
+    public bool changecoors;
+    public float changex;
+    public float changey;
+    public float changez;
+    public float changerot;
+    public float fadespeed;
+    public bool safe;
+    public float hlth;
+    public int whatlevelon;
+    public float fadein;
+    public Texture2D btex;
+    public bool HaveKey;
+    public bool HaveCrowbar;
+    public bool HaveMap;
+    public bool HavePaper1;
+    public bool HavePaper2;
+    public bool HaveGun;
+    public bool WentDownHatch;
+    public bool FirstTimeFarmhouse;
+    public bool FirstTimeIsland;
+    public bool FirstTimeTunnels;
+    public bool FirstTimeCellar;
+    public bool FirstTimePoison;
+    public bool FirstTimeHell;
+    public bool FirstTimeStars;
+    public bool TimeForLooping;
+    public int WhatLoopAmIOn;
+    public bool TunnelLightsTurnOnAutomatically;
+    public bool TunnelBoardsWereDestroyed;
+    public bool CellarBoardsWereDestroyed;
+    public bool DonePoisonIntro;
+    public bool menuactive;
+    public float volumeholder;
+
+    public SwitchingObjectScript()
+    {
+        fadespeed = 5;
+        hlth = 100;
+        fadein = 1;
+        menuactive = true;
+    }
+
+    public virtual void Awake()
+    {
+        // Kept across scene loads, so the Have, FirstTime and loop flags survive each level change
+        // and drive doinitstuff.
+        Object.DontDestroyOnLoad(transform.gameObject);
+        Application.targetFrameRate = 120;
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Each load restarts the fade at full opacity and rebuilds the level from the flags carried
+    /// over.
+    /// </summary>
+    public virtual void OnLevelWasLoaded(int lev)
+    {
+        fadein = 1;
+        whatlevelon = lev;
+        doinitstuff();
+    }
+
+    public virtual void OnGUI()
+    {
+        float screenwidth = ((float)1920);
+        float screenheight = ((float)1080);
+        Vector3 spos;
+        spos = new Vector3();
+        Vector3 fwd = transform.TransformDirection(Vector3.forward);
+        RaycastHit hit;
+        hit = new RaycastHit();
+        // The GUI is drawn in a 1920x1080 virtual space and scaled to the real screen; on a
+        // 960x540 screen the scale is 0.5 on each axis.
+        spos.x = (((float)Screen.width)) / screenwidth;
+        spos.y = (((float)Screen.height)) / screenheight;
+        spos.z = 1;
+        Matrix4x4 svMat;
+        svMat = GUI.matrix;
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, spos);
+        // fadein only falls while strictly between 0 and 2, losing deltaTime/fadespeed per frame;
+        // at fadespeed 5 it goes from 1 to 0 in about five seconds. Once at or below 0 it stops,
+        // and a value of 2 or more freezes it.
+        if (!(fadein <= 0) && !(fadein >= 2)) fadein -= Time.deltaTime / fadespeed;
+        float uno;
+        uno = fadein;
+        Color col;
+        int ddd;
+        Color yyy;
+        float zzz;
+        col = GUI.color;
+        zzz = uno;
+        yyy = GUI.color;
+        ((yyy.a)) = zzz;
+        Color qqq;
+        // The fadein value becomes the alpha of the full-screen btex overlay, so the level appears
+        // as the cover fades.
+        GUI.color = qqq = yyy;
+        GUI.DrawTexture(Rect.MinMaxRect(((float)0), ((float)0), ((float)1920), ((float)1080)), btex);
+        ddd = 1;
+        Color bbb;
+        Color nnn;
+        float iii;
+        bbb = GUI.color;
+        iii = ddd;
+        nnn = GUI.color;
+        ((nnn.a)) = iii;
+        Color mmm;
+        GUI.color = mmm = nnn;
+        GUI.matrix = svMat;
+    }
+
+    /// <summary>
+    /// Each branch first removes objects for flags set on earlier visits, then sets the FirstTime
+    /// flag, so the intro triggers stay only on the first visit. Each block runs only for its own
+    /// scene index.
+    /// </summary>
+    public virtual void doinitstuff()
+    {
+        bool a = true;
+        if (whatlevelon == 1)
+        {
+            if (TimeForLooping == a)
+            {
+                ((((DisplayTextFinal)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayTextFinal)))).act) = true;
+                UseButton.state = 2;
+            }
+            if (FirstTimeIsland == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (WentDownHatch == a) Destroy(GameObject.Find("ExamineHatch"));
+            FirstTimeIsland = true;
+        }
+        if (whatlevelon == 7)
+        {
+            if (TunnelBoardsWereDestroyed == a) Destroy(GameObject.Find("BoardedOff"));
+            if (FirstTimeTunnels == a)
+            {
+                Destroy(GameObject.Find("IntroTextTrigger"));
+                Destroy(GameObject.Find("IntroMusicTrigger"));
+            }
+            if (HaveCrowbar == a)
+            {
+                Destroy(GameObject.Find("crowbar"));
+                Destroy(GameObject.Find("CrowbarExamine"));
+                Destroy(GameObject.Find("PunchBoards"));
+            }
+            FirstTimeTunnels = true;
+        }
+        if (whatlevelon == 8)
+        {
+            if (TimeForLooping == a) Destroy(GameObject.Find("GunTest"));
+            if (FirstTimeFarmhouse == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (HaveKey == a)
+            {
+                Destroy(GameObject.Find("key"));
+                Destroy(GameObject.Find("DoorLocked"));
+            }
+            if (HaveMap == a)
+            {
+                Destroy(GameObject.Find("ExamineFiles"));
+                Destroy(GameObject.Find("TakeMap"));
+            }
+            FirstTimeFarmhouse = true;
+        }
+        if (whatlevelon == 10)
+        {
+            if (HavePaper1 == a)
+            {
+                Destroy(GameObject.Find("Paper1"));
+                Destroy(GameObject.Find("ExaminePaper1"));
+            }
+        }
+        if (whatlevelon == 3)
+        {
+            if (TimeForLooping == a)
+            {
+                ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
+                UseButton.state = 2;
+                (((ActivateScareBillboardsScript)(object)GameObject.Find("AS").GetComponent(typeof(ActivateScareBillboardsScript)))).activatebillboards();
+            }
+            if (FirstTimeHell == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (HavePaper2 == a)
+            {
+                Destroy(GameObject.Find("Paper2"));
+                Destroy(GameObject.Find("ExaminePaper2"));
+            }
+            FirstTimeHell = true;
+        }
+        if (whatlevelon == 12)
+        {
+            if (TimeForLooping == a) GameObject.Find("FootstepsAudio").audio.Play();
+            if (CellarBoardsWereDestroyed == a) Destroy(GameObject.Find("Blockage"));
+            if (FirstTimeCellar == a)
+            {
+                Destroy(GameObject.Find("IntroTextTrigger"));
+                Destroy(GameObject.Find("MusicTrigger"));
+                Destroy(GameObject.Find("MusicTriggerIntro"));
+            }
+            // A SinisterTexttrigger is removed if either the cellar or the level 11 visit happened
+            // earlier; FirstTimePoison is set only when level 11 loads.
+            if (FirstTimeCellar == a) Destroy(GameObject.Find("SinisterTexttrigger"));
+            if (FirstTimePoison == a) Destroy(GameObject.Find("SinisterTexttrigger"));
+            FirstTimeCellar = true;
+        }
+        if (whatlevelon == 11)
+        {
+            // Entering level 11 always clears safe, whatever its value was on the previous level.
+            safe = false;
+            if (DonePoisonIntro == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            FirstTimePoison = true;
+        }
+        if (whatlevelon == 14)
+        {
+            if (FirstTimeStars == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (TimeForLooping == a)
+            {
+                ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
+                UseButton.state = 2;
+            }
+            FirstTimeStars = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
