@@ -118,7 +118,7 @@ namespace UnityEngine
             Component c = Attach((Component)Activator.CreateInstance(type));
             // Serializable class fields are never left null, as the editor would have filled them.
             foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
-                if (f.GetValue(c) == null && f.FieldType.IsDefined(typeof(SerializableAttribute), false) && !f.FieldType.IsSubclassOf(typeof(Object)))
+                if (f.GetValue(c) == null && f.FieldType.IsDefined(typeof(SerializableAttribute), false) && f.FieldType.GetConstructor(Type.EmptyTypes) != null && !f.FieldType.IsSubclassOf(typeof(Object)))
                     f.SetValue(c, Activator.CreateInstance(f.FieldType));
             return c;
         }
