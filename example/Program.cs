@@ -22,6 +22,7 @@ Engine.BuildLevel = level =>
     if (level != "MainMenu") return;
     var menu = new GameObject("MainMenu");
     menu.AddComponent<MenuVariableExchange>();
+    menu.AddComponent<PauseMenuScript>();
     new GameObject("Splash").AddComponent<MainMenuScript>().SplashTex = Blank("splash");
     GameObject switchObject = Engine.Prefab("SwitchObject");
     switchObject.AddComponent<SwitchingObjectScript>().btex = Blank("fade");

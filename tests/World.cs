@@ -32,6 +32,7 @@ public abstract class World
         sw = ((GameObject)Object.Instantiate(pre)).GetComponent<SwitchingObjectScript>();
         sw.menuactive = false;
         menu = Obj("MainMenu").AddComponent<MenuVariableExchange>();
+        menu.gameObject.AddComponent<PauseMenuScript>();
     }
 
     // The Player, with the camera (MainCamera, UseButton) as its child looking along +z.
