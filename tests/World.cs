@@ -15,7 +15,9 @@ public abstract class World
     protected UseButton use;
     protected MyMouseLook look;
 
-    protected World()
+    protected World() => NewGame();
+
+    protected void NewGame()
     {
         Engine.Reset();
         Engine.Levels = new[] { "MainMenu", "Scene3", "level2", "HellScene", "level4", "level5", "level6", "level7", "level8",
