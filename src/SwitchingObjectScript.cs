@@ -59,6 +59,12 @@ public class SwitchingObjectScript : MonoBehaviour
     {
     }
 
+    public virtual void Update()
+    {
+        // Out of a safe zone after the poison intro, health falls by one a second.
+        if (DonePoisonIntro && !safe) hlth -= Time.deltaTime;
+    }
+
     /// <summary>
     /// Each load restarts the fade at full opacity and rebuilds the level from the flags carried
     /// over.
@@ -67,6 +73,16 @@ public class SwitchingObjectScript : MonoBehaviour
     {
         fadein = 1;
         whatlevelon = lev;
+        // A switch with changecoors puts the Player at its coordinates, facing changerot.
+        if (changecoors)
+        {
+            GameObject plr = GameObject.Find("Player");
+            plr.transform.position = new Vector3(changex, changey, changez);
+            plr.transform.eulerAngles = new Vector3(0, changerot, 0);
+            MyMouseLook look = (MyMouseLook)plr.GetComponent(typeof(MyMouseLook));
+            look.yRotation = look.currentYRotation = changerot;
+            changecoors = false;
+        }
         doinitstuff();
     }
 
