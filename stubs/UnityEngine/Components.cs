@@ -72,8 +72,6 @@ namespace UnityEngine
 
         public bool IsPlaying(string animation) => playing != null && playing == clips.GetValueOrDefault(animation);
 
-        public bool isPlaying => playing != null;
-
         bool Start(AnimationClip c)
         {
             if (c == null) return false;
@@ -271,8 +269,6 @@ namespace UnityEngine
         public static int targetFrameRate;
         public static int loadedLevel;
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "game-saves");
-
-        public static string loadedLevelName => loadedLevel >= 0 && loadedLevel < Engine.Levels.Length ? Engine.Levels[loadedLevel] : "";
 
         // Loads at the end of the frame.
         public static void LoadLevel(string name) => Engine.levelToLoad = name;
