@@ -204,10 +204,7 @@ namespace UnityEngine
                 float near = float.MinValue, far = float.MaxValue;
                 for (int axis = 0; axis < 3; axis++)
                 {
-                    float o = axis == 0 ? origin.x : axis == 1 ? origin.y : origin.z;
-                    float v = axis == 0 ? d.x : axis == 1 ? d.y : d.z;
-                    float lo = axis == 0 ? c.min.x : axis == 1 ? c.min.y : c.min.z;
-                    float hi = axis == 0 ? c.max.x : axis == 1 ? c.max.y : c.max.z;
+                    float o = origin[axis], v = d[axis], lo = c.min[axis], hi = c.max[axis];
                     if (Math.Abs(v) < 1e-9f)
                     {
                         if (o < lo || o > hi) far = float.MinValue;

@@ -81,10 +81,16 @@ namespace UnityEngine
         {
             for (bool again = true; again;)
             {
-                again = false;
-                foreach (MonoBehaviour b in Behaviours().Where(b => !b.awoken)) { b.awoken = again = true; Call(b, "Awake"); }
+                again = AwakeNew();
                 foreach (MonoBehaviour b in Behaviours().Where(b => !b.started && b.enabled)) { b.started = again = true; Call(b, "Start"); }
             }
+        }
+
+        static bool AwakeNew()
+        {
+            bool any = false;
+            foreach (MonoBehaviour b in Behaviours().Where(b => !b.awoken)) { b.awoken = any = true; Call(b, "Awake"); }
+            return any;
         }
 
         static void Load()
@@ -95,7 +101,7 @@ namespace UnityEngine
             Application.loadedLevel = Array.IndexOf(Levels, name);
             Say($"level {Application.loadedLevel} {name}");
             BuildLevel?.Invoke(name);
-            foreach (MonoBehaviour b in Behaviours().Where(b => !b.awoken)) { b.awoken = true; Call(b, "Awake"); }
+            AwakeNew();
             foreach (MonoBehaviour b in Behaviours()) Call(b, "OnLevelWasLoaded", Application.loadedLevel);
         }
 
