@@ -105,7 +105,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours()) Call(b, "OnLevelWasLoaded", Application.loadedLevel);
         }
 
-        static GameObject Root(GameObject o) => o.transform.parent == null ? o : Root(o.transform.parent.gameObject);
+        internal static GameObject Root(GameObject o) => o.transform.parent == null ? o : Root(o.transform.parent.gameObject);
 
         static void Remove(Object o)
         {
