@@ -112,6 +112,7 @@ namespace UnityEngine
             if (o is GameObject g)
             {
                 foreach (Transform child in g.transform.children.ToList()) Remove(child.gameObject);
+                g.transform.parent?.children.Remove(g.transform);
                 g.inScene = false;
                 objects.Remove(g);
             }
