@@ -11,9 +11,9 @@ public class StartBillboards : MonoBehaviour
 	
 	public void Start()
 	{
-		// Strip width covers 360 degrees of yaw: 360/fieldOfView screen widths, scaled by the
-		// aspect ratio.
-		texWidth = (360.0f / Camera.main.fieldOfView) * Camera.main.aspect * Screen.width;
+		// Strip width covers 360 degrees of yaw: the screen spans fieldOfView * aspect degrees,
+		// so the strip is 360/(fieldOfView * aspect) screen widths.
+		texWidth = (360.0f / Camera.main.fieldOfView) / Camera.main.aspect * Screen.width;
 		texHeight = ((compTex.height * texWidth) / compTex.width);
 	}
 	

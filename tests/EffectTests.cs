@@ -65,6 +65,10 @@ public class EffectTests : World
         Frames();
         Assert.Equal(-90, strip.camAngle, 1);
         Assert.Equal(2, GUI.Textures.FindAll(t => t == "panorama").Count);
+        float x = GUI.TextureRects[GUI.Textures.LastIndexOf("panorama")].x;
+        camera.transform.eulerAngles = new Vector3(0, 270 + camera.fieldOfView * camera.aspect, 0);
+        Frames();
+        Assert.Equal(x - Screen.width, GUI.TextureRects[GUI.Textures.LastIndexOf("panorama")].x, 0);
 
         ActivateScareBillboardsScript scare = Obj("AS").AddComponent<ActivateScareBillboardsScript>();
         scare.boards = Obj("Boards");

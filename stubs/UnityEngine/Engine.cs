@@ -36,6 +36,7 @@ namespace UnityEngine
             Input.Clear();
             GUI.Labels.Clear();
             GUI.Textures.Clear();
+            GUI.TextureRects.Clear();
             Random.rng = new System.Random(1);
             Time.deltaTime = 0;
             AudioListener.volume = 1;
@@ -58,6 +59,7 @@ namespace UnityEngine
             Touch();
             GUI.Labels.Clear();
             GUI.Textures.Clear();
+            GUI.TextureRects.Clear();
             foreach (MonoBehaviour b in Behaviours().Where(b => b.started && b.enabled))
             {
                 GUI.matrix = Matrix4x4.identity;

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's immediate-mode GUI (GUI, GUIStyle, Texture, Font). Nothing is
-// drawn: GUI keeps what was drawn in the last frame, labels' text and textures' names (Labels and
-// Textures are not Unity API), and a button, toggle or slider answers a click that falls in its rect.
+// drawn: GUI keeps what was drawn in the last frame, labels' text and textures' names and rects
+// (Labels, Textures and TextureRects are not Unity API), and a button, toggle or slider answers a click that falls in its rect.
 using System;
 using System.Collections.Generic;
 
@@ -38,13 +38,16 @@ namespace UnityEngine
     public static class GUI
     {
         public static readonly List<string> Labels = new List<string>(), Textures = new List<string>();
+        public static readonly List<Rect> TextureRects = new List<Rect>();
         public static int depth;
         public static Color color = Color.white;
         public static Matrix4x4 matrix = Matrix4x4.identity;
 
         public static void DrawTexture(Rect position, Texture image)
         {
-            if (image != null) Textures.Add(image.name);
+            if (image == null) return;
+            Textures.Add(image.name);
+            TextureRects.Add(position);
         }
 
         public static void Label(Rect position, string text, GUIStyle style) => Labels.Add(text);
