@@ -25,8 +25,9 @@ public FadeIn() { }
     {
 
 
-        // OnGUI can run several times a frame, and each call adds deltaTime here and lowers fadein
-        // below.
+        // OnGUI can run several times a frame, so only the repaint call adds deltaTime here and
+        // lowers fadein below.
+        if (Event.current.type == EventType.Repaint)
         solidtime = solidtime + Time.deltaTime;
 
 
@@ -37,6 +38,7 @@ public FadeIn() { }
         
         if(!(solidtime<=HOWLONGBLACK)){
 		 // Fades at 0.1 per second, so going from 1 to 0 takes 10 seconds of accumulated time.
+		 if (Event.current.type == EventType.Repaint)
 		 fadein = fadein-0.1f*Time.deltaTime;
 		
 			if(!(fadein>=0))

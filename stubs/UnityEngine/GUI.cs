@@ -35,6 +35,15 @@ namespace UnityEngine
         public bool wordWrap;
     }
 
+    public enum EventType { Repaint }
+
+    // The stand-in calls OnGUI once a frame, as Unity's repaint call.
+    public class Event
+    {
+        public static Event current = new Event();
+        public EventType type = EventType.Repaint;
+    }
+
     public static class GUI
     {
         public static readonly List<string> Labels = new List<string>(), Textures = new List<string>();
