@@ -103,10 +103,11 @@ public class SwitchingObjectScript : MonoBehaviour
         Matrix4x4 svMat;
         svMat = GUI.matrix;
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, spos);
-        // fadein only falls while strictly between 0 and 2, losing deltaTime/fadespeed per frame;
-        // at fadespeed 5 it goes from 1 to 0 in about five seconds. Once at or below 0 it stops,
-        // and a value of 2 or more freezes it.
-        if (!(fadein <= 0) && !(fadein >= 2)) fadein -= Time.deltaTime / fadespeed;
+        // fadein only falls while strictly between 0 and 2, losing deltaTime/fadespeed per frame
+        // (on the repaint call alone, as OnGUI can run several times a frame); at fadespeed 5 it
+        // goes from 1 to 0 in about five seconds. Once at or below 0 it stops, and a value of 2 or
+        // more freezes it.
+        if (Event.current.type == EventType.Repaint && !(fadein <= 0) && !(fadein >= 2)) fadein -= Time.deltaTime / fadespeed;
         float uno;
         uno = fadein;
         Color col;
