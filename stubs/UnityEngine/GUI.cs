@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's immediate-mode GUI (GUI, GUIStyle, Texture, Font). Nothing is
 // drawn: GUI keeps what was drawn in the last frame, labels' text and textures' names and rects
-// (Labels, Textures and TextureRects are not Unity API), and a button, toggle or slider answers a click that falls in its rect.
+// (Labels, Textures and TextureRects are not Unity API), and a button, toggle or slider answers a
+// click that falls in its rect.
 using System;
 using System.Collections.Generic;
 
