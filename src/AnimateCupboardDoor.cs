@@ -15,8 +15,7 @@ public void Start ()
 public void Update ()
 {
 	// act is cleared after each use, so one use toggles once, and nam becomes the next prompt.
-	bool yesyesyes = true;
-	if (this.GetComponent<BasicUseObject>().act == yesyesyes)
+	if (this.GetComponent<BasicUseObject>().act == true)
 	{
 	GetComponent<AudioSource>().Play();
 		if (!open)

@@ -12,9 +12,8 @@ public void Start ()
 
 public void Update ()
 {
-	bool yesyesyes = true;
 	// act is cleared after each use, so each use toggles once; nam holds the next prompt.
-	if (this.GetComponent<BasicUseObject>().act == yesyesyes)
+	if (this.GetComponent<BasicUseObject>().act == true)
 	{
 	GetComponent<AudioSource>().Play();
 		if (!open)

@@ -10,9 +10,8 @@ public void Start () {
 }
 
 public void Update () {
-	bool yesyesyes = true;
 	// Each use toggles once because act is cleared here; nam shows the opposite action.
-	if (this.GetComponent<BasicUseObject>().act == yesyesyes)
+	if (this.GetComponent<BasicUseObject>().act == true)
 	{
 	GetComponent<AudioSource>().Play();
 		if (!open)

@@ -19,14 +19,13 @@ public void Update () {
 
 if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive == false)
 {
-bool yesyesyes = true;
 // The timer counts only while the menu is closed. After tim seconds, one text fires once, chosen
 // by FirstTimeStars.
 i += Time.deltaTime;
 if (i > tim)
 	if (activated == false)
 	{
-	if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeStars == yesyesyes)
+	if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeStars == true)
 	ob.GetComponent<DisplayTextBadFinal>().act = true;
 	else
 	ob2.GetComponent<DisplayTextBadFinal>().act = true;

@@ -21,8 +21,7 @@ public void Start () {
 /// act starts the fade and the sound once; the scene loads only after that sound stops.
 /// </summary>
 public void Update () {
-bool yesyesyes = true;
-if (act == yesyesyes)
+if (act == true)
 {
 	if (played == false)
 	{
@@ -37,7 +36,7 @@ if (GetComponent<AudioSource>().isPlaying == false && played)
 {
 
 	// Spawn coordinates are copied onto the switch object, which is looked up by name.
-	if (changecoors == yesyesyes)
+	if (changecoors == true)
 	{
 		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().changecoors = true;
 		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().changex = changex;
@@ -47,8 +46,8 @@ if (GetComponent<AudioSource>().isPlaying == false && played)
 	}
 
 	// Once all three first-time flags are set, looping starts and overrides sce.
-	if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeCellar == yesyesyes && 
-		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeStars == yesyesyes && 
+	if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeCellar == true && 
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeStars == true && 
 		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimeHell == true)
 		{
 			GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().TimeForLooping = true;

@@ -11,8 +11,7 @@ lgt.active = false;
 }
 
 public void Update () {
-bool yesyesyes = true;
-if (this.GetComponent<BasicUseObject>().act == yesyesyes)
+if (this.GetComponent<BasicUseObject>().act == true)
 	{
 		if (onoff == false)
 		{

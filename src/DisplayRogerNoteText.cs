@@ -26,11 +26,10 @@ public void Start () {
 }
 
 public void Update () {
-bool yesyesyes = true;
 // The current line is copied to a public field every frame, even while inactive.
 textvarforbeginningtextscript = dialogue[i];
 
-if (act == yesyesyes)
+if (act == true)
 
 	{
 		// UseButton.state stays 2 while reading and goes back to 0 when the text ends or is
@@ -46,7 +45,7 @@ if (act == yesyesyes)
 			i = 0;
 			UseButton.state = 0;
 			alreadyread = true;
-				if (deleteme == yesyesyes)
+				if (deleteme == true)
 					Destroy(this.gameObject);
 				if (gameObject.name == "ExamineHatch")
 					GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().WentDownHatch = true;
@@ -58,14 +57,14 @@ if (act == yesyesyes)
 			{
 			canadvance = true;
 			}
-		if ((Input.GetButtonUp("use")) && (canadvance == yesyesyes) && (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive == false))
+		if ((Input.GetButtonUp("use")) && (canadvance == true) && (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive == false))
 			{
 			i++;
 			canadvance = false;
 			}
 			
 		// Skip resets to the first line without setting alreadyread.
-		if ((Input.GetButtonDown("skip")) && (CanSkip == yesyesyes))
+		if ((Input.GetButtonDown("skip")) && (CanSkip == true))
 			{
 			act = false;
 			i = 0;
@@ -77,10 +76,9 @@ if (act == yesyesyes)
 
 public void OnGUI () 
 	{
-	bool yesyesyes = true;
 	// Drawn only while act is set. The layout is 1920x1080 scaled to the screen, with the backdrop
 	// over the bottom 180 units.
-	if (act == yesyesyes)
+	if (act == true)
 		{
 	
         float xsc = 1920.0f;

@@ -33,7 +33,6 @@ public class DisplayText : MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-	bool truevar=true;	
 	
 	// This runs every frame even while inactive, so dialogue must hold at least one entry and i
 	// must stay a valid index.
@@ -44,7 +43,7 @@ public class DisplayText : MonoBehaviour {
 		
 		
 		
-		if(act==truevar){
+		if(act==true){
 			// Held at 2 while the box is up. It returns to 0 when the dialogue ends or is skipped.
 			UseButton.state = 2;
 			// "#" is the end marker. The array needs it as its last entry, or advancing past the
@@ -59,7 +58,7 @@ public class DisplayText : MonoBehaviour {
 			
 			alreadyread = true;
 			
-			if(deleteme==truevar)
+			if(deleteme==true)
 				Destroy(this.gameObject);
 				
 			if(this.gameObject.name=="ExamineHatch")
@@ -86,7 +85,7 @@ public class DisplayText : MonoBehaviour {
 			
 			// A line advances on release, and only after a press seen while no menu is open. One
 			// press and release moves exactly one line.
-			if(Input.GetButtonUp("use") && canadvance==truevar && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonUp("use") && canadvance==true && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
 			{
 			i=i+1;
 			canadvance= false;
@@ -95,7 +94,7 @@ public class DisplayText : MonoBehaviour {
 			
 			// Skipping closes the box without setting alreadyread or destroying the object, unlike
 			// reaching "#".
-			if(Input.GetButtonDown("skip") && CanSkip==truevar)
+			if(Input.GetButtonDown("skip") && CanSkip==true)
 			{
 			act = false;
 			i=0;
@@ -119,9 +118,8 @@ public class DisplayText : MonoBehaviour {
 	
 	public virtual void OnGUI(){
 	
-	bool truevar=true;
 	
-		if(act==truevar){
+		if(act==true){
 			// The layout is authored at 1920x1080 and scaled to the screen. At 1280x720 both
 			// factors are 0.667.
 			float x = 1920.0f;

@@ -33,7 +33,6 @@ public class DisplayTextBadFinal : MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-	bool truevar=true;	
 	
 	// This runs every frame even while inactive, so dialogue must be non-empty and i a valid
 	// index.
@@ -44,7 +43,7 @@ public class DisplayTextBadFinal : MonoBehaviour {
 		
 		
 		
-		if(act==truevar){
+		if(act==true){
 			// "#" must be the last entry. Advancing past the final line would index beyond the
 			// array.
 			if(dialogue[i]=="#"){
@@ -59,7 +58,7 @@ public class DisplayTextBadFinal : MonoBehaviour {
 			
 			alreadyread = true;
 			
-			if(deleteme==truevar)
+			if(deleteme==true)
 				Destroy(this.gameObject);
 				
 			if(this.gameObject.name=="ExamineHatch")
@@ -83,7 +82,7 @@ public class DisplayTextBadFinal : MonoBehaviour {
 			// A line advances on release after a press. Unlike DisplayText, this does not check
 			// whether a menu is open.
 			if(Input.GetButtonDown("use")  )canadvance=true;
-			if(Input.GetButtonUp("use") && canadvance==truevar)
+			if(Input.GetButtonUp("use") && canadvance==true)
 			{
 			i=i+1;
 			canadvance= false;
@@ -92,7 +91,7 @@ public class DisplayTextBadFinal : MonoBehaviour {
 			
 			// Skipping closes the box but never loads the end scene, and it leaves alreadyread
 			// unset.
-			if(Input.GetButtonDown("skip") && CanSkip==truevar)
+			if(Input.GetButtonDown("skip") && CanSkip==true)
 			{
 			act = false;
 			i=0;
@@ -116,9 +115,8 @@ public class DisplayTextBadFinal : MonoBehaviour {
 	
 	public virtual void OnGUI(){
 	
-	bool truevar=true;
 	
-		if(act==truevar){
+		if(act==true){
 			// The layout is authored at 1920x1080. At 1280x720 both scale factors are 0.667.
 			float x = 1920.0f;
 			float y = 1080.0f;

@@ -33,7 +33,6 @@ public class DisplayTextFinal : MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-	bool truevar=true;	
 	
 	// This runs every frame even while inactive, so dialogue must be non-empty and i a valid
 	// index.
@@ -44,7 +43,7 @@ public class DisplayTextFinal : MonoBehaviour {
 		
 		
 		
-		if(act==truevar){
+		if(act==true){
 			// Held at 2 while the box is up. It is set back to 0 on end or skip.
 			UseButton.state = 2;
 			if(dialogue[i]=="#"){
@@ -65,7 +64,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			
 			alreadyread = true;
 			
-			if(deleteme==truevar)
+			if(deleteme==true)
 				Destroy(this.gameObject);
 				
 			if(this.gameObject.name=="ExamineHatch")
@@ -92,7 +91,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			canadvance=true;
 			
 			
-			if(Input.GetButtonUp("use") && canadvance==truevar && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonUp("use") && canadvance==true && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
 			{
 			i=i+1;
 			canadvance= false;
@@ -101,7 +100,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			
 			// Skipping closes the box without fading or loading "hevenscene", so the player stays
 			// in the current scene.
-			if(Input.GetButtonDown("skip") && CanSkip==truevar)
+			if(Input.GetButtonDown("skip") && CanSkip==true)
 			{
 			act = false;
 			i=0;
@@ -125,9 +124,8 @@ public class DisplayTextFinal : MonoBehaviour {
 	
 	public virtual void OnGUI(){
 	
-	bool truevar=true;
 	
-		if(act==truevar){
+		if(act==true){
 			// The layout is authored at 1920x1080. At 1280x720 both scale factors are 0.667.
 			float x = 1920.0f;
 			float y = 1080.0f;

@@ -11,9 +11,8 @@ public class DoorButtonScript : MonoBehaviour {
 
     public virtual void Update()
     {
-        bool truevar = true;
         // act is cleared after handling, so each use toggles exactly once.
-        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == truevar))
+        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == true))
         {
             // When indicate is off, the button moves to local y 0.381893 and indicate is shown.
             // Using it again restores y 0.4389329 and hides indicate.

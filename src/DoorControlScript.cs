@@ -18,8 +18,7 @@ public class DoorControlScript : MonoBehaviour {
 
     public virtual void Update()
     {
-        bool truevar = true;
-        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == truevar))
+        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == true))
         {
             playanim = true;
             // Wraps from 2 back to 0.
@@ -31,7 +30,7 @@ public class DoorControlScript : MonoBehaviour {
             ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act = false;
         }
         // playanim makes the arrow animation and sound run once per change, not every frame.
-        if ((playanim == truevar))
+        if ((playanim == true))
         {
             // State 0 plays ArrowTurn3, state 1 plays ArrowTurn1, and state 2 plays ArrowTurn2.
             if ((state == 0))
@@ -53,7 +52,7 @@ public class DoorControlScript : MonoBehaviour {
         // once.
         if ((state == 0))
         {
-            if ((ind1.active == truevar))
+            if ((ind1.active == true))
             {
                 door1.active = false;
             }
@@ -67,7 +66,7 @@ public class DoorControlScript : MonoBehaviour {
         if ((state == 1))
         {
             door1.active = true;
-            if ((ind2.active == truevar))
+            if ((ind2.active == true))
             {
                 door2.active = false;
             }
@@ -81,7 +80,7 @@ public class DoorControlScript : MonoBehaviour {
         {
             door1.active = true;
             door2.active = true;
-            if ((ind3.active == truevar))
+            if ((ind3.active == true))
             {
                 door3.active = false;
             }

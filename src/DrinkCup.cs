@@ -15,12 +15,11 @@ public class DrinkCup : MonoBehaviour {
 	
 	public virtual void Update () {
 	
-	bool truevar=true;
 	
 		
 		 // On use, this starts the DisplayText on this object and hides the cup. Clearing act
 		 // makes it run once per use.
-		 if (((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act==truevar)
+		 if (((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act==true)
 		 {
 		 ((DisplayText)(GetComponent(typeof(DisplayText)))).act=true;
 		 

@@ -16,17 +16,16 @@ public float timer;
 	}
 	
 	public virtual void Update () {
-	bool truevar = true;
 	
 		// hasplayed is set only once the audio is seen playing, so the scene cannot load before
 		// playback starts.
-		if(!audio.isPlaying && hasplayed==truevar)
+		if(!audio.isPlaying && hasplayed==true)
 		{
 		Application.LoadLevel("goodendscene");
 		}
 		
 		
-		if(audio.isPlaying==truevar)
+		if(audio.isPlaying==true)
 		hasplayed=true;
 	
 	}

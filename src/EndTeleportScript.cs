@@ -11,12 +11,11 @@ public bool played;
 	}
 	
 	public virtual void Update () {
-	bool truevar = true;
 	
 	
 	// Loads rogernotescene once played is true and the audio has stopped. Nothing here sets
 	// played.
-	if(!audio.isPlaying && played==truevar)
+	if(!audio.isPlaying && played==true)
 	
 		{
 		Application.LoadLevel("rogernotescene");

@@ -16,7 +16,6 @@ public Texture2D btex;
 	}
 	
 	public virtual void Update () {
-	bool truevar = true;
 	
 		// A flip happens when (random - deltaTime) * flickerspeed rounds to 1. At speed 100 and
 		// deltaTime 0.016, that is random between 0.021 and 0.031, about 1% per frame.
@@ -29,7 +28,7 @@ public Texture2D btex;
 		if(Mathf.Round(dummy)==1)
 		{
 		
-		if(state==truevar)
+		if(state==true)
 		state =false;
 		
 		else
@@ -44,11 +43,10 @@ public Texture2D btex;
 	
 	public virtual void OnGUI(){
 	
-	bool truevar = true;
 	
 	// The overlay is drawn in raw pixels, not scaled. Depth 200 puts it behind GUI with lower
 	// depth.
-	if(state==truevar){
+	if(state==true){
 	GUI.depth=200;
 	GUI.DrawTexture(Rect.MinMaxRect(0,0,1920,1080), btex);
 	}

@@ -11,9 +11,8 @@ public bool iamplaying;
 	
 	public virtual void Update () {
 	
-	bool truevar = true;
 	
-	if(iamplaying==truevar)
+	if(iamplaying==true)
 	{
 	// Rises by 1/40 per second, and only while iamplaying. It caps at 0.55, about 22 seconds from
 	// 0.

@@ -15,10 +15,9 @@ public class GlassDropsScript : MonoBehaviour {
 	
 	public virtual void Update () {
 	
-	bool truevar = true;
 	
 	// Checked every frame, so emission follows safe at once: 0 while safe, 50 otherwise.
-	if(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe==truevar)
+	if(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe==true)
 	particleSystem.emissionRate=0;
 	
 	else

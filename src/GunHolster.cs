@@ -12,12 +12,11 @@ public static bool playanimation;
 	
 	
 	public virtual void Update () {
-	bool truevar = true;	
 	
 	
 		// Each request toggles once. The clip is chosen from the current state, then the request
 		// is cleared.
-		if(playanimation == truevar){
+		if(playanimation == true){
 			if(holstered==false){
 			animation.Play ("GunDown");
 			holstered =true;	

@@ -12,10 +12,9 @@ public class HatchToChapelSetLightsToOn : MonoBehaviour {
 	
 	
 	public virtual void Update () {
-	bool truevar = true;
 	
 	// While the switch is active, this keeps the flag true. This script only ever sets it to true.
-	if(((BasicSwitchScript)(GetComponent(typeof(BasicSwitchScript)))).act==truevar)
+	if(((BasicSwitchScript)(GetComponent(typeof(BasicSwitchScript)))).act==true)
 	((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).TunnelLightsTurnOnAutomatically = true;
 	
 	}

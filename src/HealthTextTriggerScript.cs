@@ -20,12 +20,11 @@ public class HealthTextTriggerScript : MonoBehaviour {
 	
 	public virtual void Update () {
 	
-	bool truevar= true;
 	
 	
 	// Messages trigger only after DonePoisonIntro and while not safe. SwitchObject(Clone) must
 	// exist, or Find returns null and this throws.
-	if((((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).DonePoisonIntro==truevar)
+	if((((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).DonePoisonIntro==true)
 	&& !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe){
 	
 		// Below 75, 50 and 25 health, each message is shown once, as the done flags are never

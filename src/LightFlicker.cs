@@ -21,7 +21,6 @@ public LightFlicker(){flickerspeed=100;}
 	
 	
 	public virtual void Update () {
-	bool truevar= true;
 	
 		// At speed 100 and deltaTime 0.016, the flip happens when random falls between 0.021 and
 		// 0.031, about 1% per frame. Each flip plays the sound.
@@ -34,7 +33,7 @@ public LightFlicker(){flickerspeed=100;}
 		if(Mathf.Round(dummy)==1)
 		{
 		
-		if(L1.active==truevar)
+		if(L1.active==true)
 		L1.active =false;
 		
 		else

@@ -14,13 +14,12 @@ public bool runplaying;
 	}
 	
 	public virtual void Update () {
-	bool truevar = true;
 	
 	
 	
 		// Requires an object named Player with RunButton and CharacterMotor. The flags make each
 		// loop start only once, not restart every frame.
-		if((GameObject.Find("Player").GetComponent(typeof(RunButton)) as RunButton).running==truevar){
+		if((GameObject.Find("Player").GetComponent(typeof(RunButton)) as RunButton).running==true){
 	
 		
 	

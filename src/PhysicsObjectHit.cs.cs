@@ -17,9 +17,8 @@ public class PhysicsObjectHit : MonoBehaviour
 
 	public virtual void OnCollisionEnter( Collision collisionInfo )
 	{
-		bool c = true;
 	// Once sol is set, hitting anything but the player returns the object to layer 0.
-	if(collisionInfo.gameObject.tag!="Player"){if(sol==c){gameObject.layer=0;}}
+	if(collisionInfo.gameObject.tag!="Player"){if(sol==true){gameObject.layer=0;}}
 	// Only impacts at 1 unit per second or faster play a sound.
 	if(rigidbody.velocity.magnitude>=1){audio.Play();}
 	}

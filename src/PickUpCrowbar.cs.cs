@@ -14,10 +14,9 @@ public class PickUpCrowbar : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// Using it removes punch, records the crowbar and destroys this object so it fires once; the
 	// sound plays on snd, not here.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		Destroy(punch);
 		snd.audio.Play();

@@ -20,10 +20,9 @@ public class PickUpGun : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// One use plays the sound and music, shows the text, records the gun and sets aiguy chasing;
 	// destroying this object keeps it from repeating.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		snd.audio.Play();
 		mus.audio.Play();

@@ -14,9 +14,8 @@ public class PickUpKey : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// The sound plays on snd, not here. Destroying this object records the key only once.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		Destroy(punch);
 		snd.audio.Play();

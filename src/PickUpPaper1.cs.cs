@@ -12,9 +12,8 @@ public class PickUpPaper1 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// The sound plays on snd, so it keeps going after this object is destroyed.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		snd.audio.Play();
 		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HavePaper1 = true;

@@ -19,13 +19,12 @@ public class PlaySoundOnTrigger : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// When the sound ends, the object is removed if destroyme is set (true by default); otherwise
 	// it can fire again.
-	if((plying==a)&&(!audio.isPlaying))
+	if((plying==true)&&(!audio.isPlaying))
 	{
 		plying=false;
-		if(destroyme==a)
+		if(destroyme==true)
 		{
 			Destroy(gameObject);
 		}

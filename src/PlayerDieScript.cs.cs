@@ -12,9 +12,8 @@ public class PlayerDieScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// Once played is set and the death sound has ended, snowscene reloads.
-	if((played==a)&&(!audio.isPlaying))
+	if((played==true)&&(!audio.isPlaying))
 	{
 		Application.LoadLevel("snowscene");
 	}

@@ -10,12 +10,10 @@ public class PlaysoundOnAction : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
-	bool ad = false;
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==true)
 	{
 		audio.Play();
-		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act=ad;
+		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act=false;
 	}
 	}
 }

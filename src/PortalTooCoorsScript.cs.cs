@@ -21,9 +21,8 @@ public class PortalTooCoorsScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool ac = true;
 	// A use plays the sound once; the teleport waits until it ends.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == ac)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		if(!played)
 		{
@@ -31,7 +30,7 @@ public class PortalTooCoorsScript : MonoBehaviour
 		}
 		played = true;
 	}
-	if((!audio.isPlaying)&&(played==ac))
+	if((!audio.isPlaying)&&(played==true))
 	{
 		// Each axis is replaced in turn, so the player lands exactly at changex, changey, changez.
 		Vector3 pos = GameObject.Find("Player").transform.position;
@@ -45,7 +44,7 @@ public class PortalTooCoorsScript : MonoBehaviour
 		GameObject.Find("Player").transform.position = pos;
 		// Resetting played and act lets a later use teleport again.
 		played = false;
-		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act = ac == false;
+		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act = false;
 	}
 	}
 }

@@ -12,9 +12,8 @@ public class RadioScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// The radio starts only once; isplaying is never cleared here.
-	if((((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==a)&&(isplaying==false))
+	if((((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==true)&&(isplaying==false))
 	{
 		audio.Play();
 		isplaying = true;

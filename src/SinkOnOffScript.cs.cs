@@ -14,10 +14,9 @@ public class SinkOnOffScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool a = true;
 	// Water runs only while act is true. isplaying stops the sound restarting every frame;
 	// otherwise emission and sound stop.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == a)
+	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
 	{
 		if(isplaying == false)
 		{

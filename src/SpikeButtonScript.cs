@@ -18,10 +18,9 @@ public class SpikeButtonScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool k = true;
         // Fires once per object: spikeused latches after the first press, so later act values are
         // ignored until the field is reset.
-        if ((((BasicUseObject)(object)GetComponent(typeof(BasicUseObject)))).act == k && !spikeused)
+        if ((((BasicUseObject)(object)GetComponent(typeof(BasicUseObject)))).act == true && !spikeused)
         {
             // Moves the button along local z to show it pressed; the spike animation and both
             // sounds start on the same frame.

@@ -17,8 +17,7 @@ public class SpindleCreateParticles : MonoBehaviour
 
     public virtual void Update()
     {
-        bool a = true;
-        if (doparts == a) makeparts();
+        if (doparts == true) makeparts();
     }
 
     /// <summary>

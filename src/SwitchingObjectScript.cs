@@ -143,27 +143,26 @@ public class SwitchingObjectScript : MonoBehaviour
     /// </summary>
     public virtual void doinitstuff()
     {
-        bool a = true;
         if (whatlevelon == 1)
         {
-            if (TimeForLooping == a)
+            if (TimeForLooping == true)
             {
                 ((((DisplayTextFinal)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayTextFinal)))).act) = true;
                 UseButton.state = 2;
             }
-            if (FirstTimeIsland == a) Destroy(GameObject.Find("IntroTextTrigger"));
-            if (WentDownHatch == a) Destroy(GameObject.Find("ExamineHatch"));
+            if (FirstTimeIsland == true) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (WentDownHatch == true) Destroy(GameObject.Find("ExamineHatch"));
             FirstTimeIsland = true;
         }
         if (whatlevelon == 7)
         {
-            if (TunnelBoardsWereDestroyed == a) Destroy(GameObject.Find("BoardedOff"));
-            if (FirstTimeTunnels == a)
+            if (TunnelBoardsWereDestroyed == true) Destroy(GameObject.Find("BoardedOff"));
+            if (FirstTimeTunnels == true)
             {
                 Destroy(GameObject.Find("IntroTextTrigger"));
                 Destroy(GameObject.Find("IntroMusicTrigger"));
             }
-            if (HaveCrowbar == a)
+            if (HaveCrowbar == true)
             {
                 Destroy(GameObject.Find("crowbar"));
                 Destroy(GameObject.Find("CrowbarExamine"));
@@ -173,14 +172,14 @@ public class SwitchingObjectScript : MonoBehaviour
         }
         if (whatlevelon == 8)
         {
-            if (TimeForLooping == a) Destroy(GameObject.Find("GunTest"));
-            if (FirstTimeFarmhouse == a) Destroy(GameObject.Find("IntroTextTrigger"));
-            if (HaveKey == a)
+            if (TimeForLooping == true) Destroy(GameObject.Find("GunTest"));
+            if (FirstTimeFarmhouse == true) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (HaveKey == true)
             {
                 Destroy(GameObject.Find("key"));
                 Destroy(GameObject.Find("DoorLocked"));
             }
-            if (HaveMap == a)
+            if (HaveMap == true)
             {
                 Destroy(GameObject.Find("ExamineFiles"));
                 Destroy(GameObject.Find("TakeMap"));
@@ -189,7 +188,7 @@ public class SwitchingObjectScript : MonoBehaviour
         }
         if (whatlevelon == 10)
         {
-            if (HavePaper1 == a)
+            if (HavePaper1 == true)
             {
                 Destroy(GameObject.Find("Paper1"));
                 Destroy(GameObject.Find("ExaminePaper1"));
@@ -197,14 +196,14 @@ public class SwitchingObjectScript : MonoBehaviour
         }
         if (whatlevelon == 3)
         {
-            if (TimeForLooping == a)
+            if (TimeForLooping == true)
             {
                 ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
                 UseButton.state = 2;
                 (((ActivateScareBillboardsScript)(object)GameObject.Find("AS").GetComponent(typeof(ActivateScareBillboardsScript)))).activatebillboards();
             }
-            if (FirstTimeHell == a) Destroy(GameObject.Find("IntroTextTrigger"));
-            if (HavePaper2 == a)
+            if (FirstTimeHell == true) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (HavePaper2 == true)
             {
                 Destroy(GameObject.Find("Paper2"));
                 Destroy(GameObject.Find("ExaminePaper2"));
@@ -213,9 +212,9 @@ public class SwitchingObjectScript : MonoBehaviour
         }
         if (whatlevelon == 12)
         {
-            if (TimeForLooping == a) GameObject.Find("FootstepsAudio").audio.Play();
-            if (CellarBoardsWereDestroyed == a) Destroy(GameObject.Find("Blockage"));
-            if (FirstTimeCellar == a)
+            if (TimeForLooping == true) GameObject.Find("FootstepsAudio").audio.Play();
+            if (CellarBoardsWereDestroyed == true) Destroy(GameObject.Find("Blockage"));
+            if (FirstTimeCellar == true)
             {
                 Destroy(GameObject.Find("IntroTextTrigger"));
                 Destroy(GameObject.Find("MusicTrigger"));
@@ -223,21 +222,21 @@ public class SwitchingObjectScript : MonoBehaviour
             }
             // A SinisterTexttrigger is removed if either the cellar or the level 11 visit happened
             // earlier; FirstTimePoison is set only when level 11 loads.
-            if (FirstTimeCellar == a) Destroy(GameObject.Find("SinisterTexttrigger"));
-            if (FirstTimePoison == a) Destroy(GameObject.Find("SinisterTexttrigger"));
+            if (FirstTimeCellar == true) Destroy(GameObject.Find("SinisterTexttrigger"));
+            if (FirstTimePoison == true) Destroy(GameObject.Find("SinisterTexttrigger"));
             FirstTimeCellar = true;
         }
         if (whatlevelon == 11)
         {
             // Entering level 11 always clears safe, whatever its value was on the previous level.
             safe = false;
-            if (DonePoisonIntro == a) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (DonePoisonIntro == true) Destroy(GameObject.Find("IntroTextTrigger"));
             FirstTimePoison = true;
         }
         if (whatlevelon == 14)
         {
-            if (FirstTimeStars == a) Destroy(GameObject.Find("IntroTextTrigger"));
-            if (TimeForLooping == a)
+            if (FirstTimeStars == true) Destroy(GameObject.Find("IntroTextTrigger"));
+            if (TimeForLooping == true)
             {
                 ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
                 UseButton.state = 2;

@@ -11,12 +11,11 @@ public class TextTriggerBeginCellar : MonoBehaviour
 	}
 	void Update ()
 	{
-		bool IAN = true;
 		i+=Time.deltaTime;
 		// After tim seconds this check runs once; the text shows only if FirstTimePoison is true.
 		if (i>tim && activated ==false)
 		{
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimePoison == IAN)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().FirstTimePoison == true)
 			{
 				ob.GetComponent<DisplayText>().act = true;
 				UseButton.state = 2;

@@ -4,9 +4,8 @@ public class TurnLightsOnOff : MonoBehaviour
 	public GameObject sys;
 	void Awake ()
 	{
-		bool iAmN = true;
 		// When the tunnel lights turn on automatically, act starts cleared.
-		if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().TunnelLightsTurnOnAutomatically == iAmN)
+		if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().TunnelLightsTurnOnAutomatically == true)
 			GetComponent<BasicUseObject>().act = false;
 	}
 	void Start ()
@@ -14,10 +13,9 @@ public class TurnLightsOnOff : MonoBehaviour
 	}
 	void Update ()
 	{ 
-		bool unf = true;
-		if (GetComponent<BasicUseObject>().act == unf)
+		if (GetComponent<BasicUseObject>().act == true)
 		{
-			if (sys.active == unf)
+			if (sys.active == true)
 				sys.active = false;
 			else
 				sys.active = true;

@@ -29,9 +29,8 @@ public class TurnTransportLever : MonoBehaviour
 	}
 	void Update ()
 	{
-		bool iKno = true;
 		// Once a portal has opened, alreadyactive blocks further pulls.
-		if (GetComponent<BasicUseObject>().act == iKno &&alreadyactive != true)
+		if (GetComponent<BasicUseObject>().act == true &&alreadyactive != true)
 		{
 			animation.Play ();
 			audio.Play ();
@@ -44,13 +43,12 @@ public class TurnTransportLever : MonoBehaviour
 	/// </summary>
 	void AniHasEnded ()
 	{
-		bool didI = true;
 		if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().TimeForLooping != true)
 		{
 			// Reading buttons 1 to 6 as 1 for on: Farm 010111, Poison 011010, Cellar 110010, Space
 			// 101110, Rachael 110000. The patterns all differ, so at most one portal opens; any
 			// other pattern opens none and leaves the lever usable.
-			if (Button1.GetComponent<ButtonOnOff>().onoff != true && Button2.GetComponent<ButtonOnOff>().onoff == didI&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff == didI&& Button5.GetComponent<ButtonOnOff>().onoff == didI&& Button6.GetComponent<ButtonOnOff>().onoff == didI)
+			if (Button1.GetComponent<ButtonOnOff>().onoff != true && Button2.GetComponent<ButtonOnOff>().onoff == true&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff == true&& Button5.GetComponent<ButtonOnOff>().onoff == true&& Button6.GetComponent<ButtonOnOff>().onoff == true)
 			{
 				FarmPortal.active = true;
 				PortalSound.audio.Play();
@@ -58,7 +56,7 @@ public class TurnTransportLever : MonoBehaviour
 				alreadyactive = true;
 			}
 
-			if (Button1.GetComponent<ButtonOnOff>().onoff != true && Button2.GetComponent<ButtonOnOff>().onoff == didI&& Button3.GetComponent<ButtonOnOff>().onoff == didI&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff == didI&& Button6.GetComponent<ButtonOnOff>().onoff != true)
+			if (Button1.GetComponent<ButtonOnOff>().onoff != true && Button2.GetComponent<ButtonOnOff>().onoff == true&& Button3.GetComponent<ButtonOnOff>().onoff == true&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff == true&& Button6.GetComponent<ButtonOnOff>().onoff != true)
 			{
 				PoisonPortal.active = true;
 				PortalSound.audio.Play();
@@ -66,7 +64,7 @@ public class TurnTransportLever : MonoBehaviour
 				alreadyactive = true;
 			}
 
-			if (Button1.GetComponent<ButtonOnOff>().onoff == didI&& Button2.GetComponent<ButtonOnOff>().onoff == didI&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff == didI&& Button6.GetComponent<ButtonOnOff>().onoff != true)
+			if (Button1.GetComponent<ButtonOnOff>().onoff == true&& Button2.GetComponent<ButtonOnOff>().onoff == true&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff == true&& Button6.GetComponent<ButtonOnOff>().onoff != true)
 			{
 				CellarPortal.active = true;
 				PortalSound.audio.Play();
@@ -74,7 +72,7 @@ public class TurnTransportLever : MonoBehaviour
 				alreadyactive = true;
 			}
 
-			if (Button1.GetComponent<ButtonOnOff>().onoff == didI&& Button2.GetComponent<ButtonOnOff>().onoff != true&& Button3.GetComponent<ButtonOnOff>().onoff == didI&& Button4.GetComponent<ButtonOnOff>().onoff == didI&& Button5.GetComponent<ButtonOnOff>().onoff == didI&& Button6.GetComponent<ButtonOnOff>().onoff != true)
+			if (Button1.GetComponent<ButtonOnOff>().onoff == true&& Button2.GetComponent<ButtonOnOff>().onoff != true&& Button3.GetComponent<ButtonOnOff>().onoff == true&& Button4.GetComponent<ButtonOnOff>().onoff == true&& Button5.GetComponent<ButtonOnOff>().onoff == true&& Button6.GetComponent<ButtonOnOff>().onoff != true)
 			{
 				SpacePortal.active = true;
 				PortalSound.audio.Play();
@@ -82,7 +80,7 @@ public class TurnTransportLever : MonoBehaviour
 				alreadyactive = true;
 			}
 
-			if (Button1.GetComponent<ButtonOnOff>().onoff == didI&& Button2.GetComponent<ButtonOnOff>().onoff == didI&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff != true&& Button6.GetComponent<ButtonOnOff>().onoff != true)
+			if (Button1.GetComponent<ButtonOnOff>().onoff == true&& Button2.GetComponent<ButtonOnOff>().onoff == true&& Button3.GetComponent<ButtonOnOff>().onoff != true&& Button4.GetComponent<ButtonOnOff>().onoff != true&& Button5.GetComponent<ButtonOnOff>().onoff != true&& Button6.GetComponent<ButtonOnOff>().onoff != true)
 			{
 				RachaelPortal.active = true;
 				PortalSound.audio.Play();

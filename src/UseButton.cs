@@ -43,19 +43,18 @@ public class UseButton : MonoBehaviour
 	}
 	void Update ()
 	{
-		bool apple = true;
 		
 		
 		// Copies the listener volume to the menu every frame.
 		GameObject.Find("MainMenu").GetComponent<MenuVariableExchange>().volumeholder = AudioListener.volume;
 		
 		// The cursor stays locked unless the inventory or menu is open.
-		if (invactive != apple && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive != apple)
+		if (invactive != true && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive != true)
 		Screen.lockCursor = true;
-		if (invactive == apple || GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive == apple)
+		if (invactive == true || GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive == true)
 			Screen.lockCursor = false;
 		
-		if (IAMBEINGUSED == apple)
+		if (IAMBEINGUSED == true)
 		{
 			Vector3 fwd = transform.TransformDirection(Vector3.forward);
 			RaycastHit hit;
@@ -117,7 +116,7 @@ public class UseButton : MonoBehaviour
 						hit.collider.gameObject.GetComponent<BasicUseObject>().act = false;
 				}
 				// Shooting reaches 25 units and needs the gun.
-				if (Physics.Raycast(transform.position, fwd,out hit,25, layerMask) && state == 0 && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == apple && hit.collider.gameObject.tag == "Enemy")
+				if (Physics.Raycast(transform.position, fwd,out hit,25, layerMask) && state == 0 && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == true && hit.collider.gameObject.tag == "Enemy")
 				{
 					GameObject.Find("GunShotSoundOb").audio.Play();
 					GameObject.Find("FlickerObject").GetComponent<FLICKERTEST>().state = false;
@@ -162,9 +161,8 @@ public class UseButton : MonoBehaviour
 	}
 	void OnGUI ()
 	{
-	bool abc = true;
 		
-	if (IAMBEINGUSED == abc)
+	if (IAMBEINGUSED == true)
 	{
 		
 		// The GUI is laid out in a 1920x1080 space and scaled to the screen. At 1280x720, for
@@ -206,7 +204,7 @@ public class UseButton : MonoBehaviour
 					GUI.Label(Rect.MinMaxRect(0,530,1920,550),hit.collider.gameObject.GetComponent<BasicUseObject>().nam, style);
 					cursorswitch = false;
 				}
-				if (Physics.Raycast(transform.position, fwd,out hit,25, layerMask) && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == abc && hit.collider.gameObject.tag == "Enemy") 
+				if (Physics.Raycast(transform.position, fwd,out hit,25, layerMask) && GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == true && hit.collider.gameObject.tag == "Enemy") 
 				{
 					GUI.Label(Rect.MinMaxRect(0,530,1920,550),"SHOOT", style);
 					cursorswitch = false;
@@ -222,7 +220,7 @@ public class UseButton : MonoBehaviour
 					cursorswitch = false;
 				}
 			// The crosshair shows only while use is held and no prompt matched.
-			if (cursorswitch == abc)
+			if (cursorswitch == true)
 				GUI.DrawTexture(Rect.MinMaxRect(944,524,976,556), CursorTex);
 			}
 		}
@@ -239,7 +237,7 @@ public class UseButton : MonoBehaviour
 					
 				}
 			}
-		if (invactive == abc)
+		if (invactive == true)
 		{	
 			// Slots are 190 px squares stepped 200 px along the top, shifted right by offset. The
 			// selected item draws at x 550 to 1350, y 220 to 1020.
@@ -261,7 +259,7 @@ public class UseButton : MonoBehaviour
 				GUI.DrawTexture(Rect.MinMaxRect(200+offset,220,1000+offset,1020), GunExamineTex);
 			
 			GUI.DrawTexture(Rect.MinMaxRect(200+offset,220,1000+offset,1020), OutlineTex);
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveKey == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveKey == true)
 			{
 				// The button has no label and the icon is drawn over it afterwards, so the icon
 				// stays visible and the slot still takes the click.
@@ -269,31 +267,31 @@ public class UseButton : MonoBehaviour
 					invitem = 1;
 				GUI.DrawTexture(Rect.MinMaxRect(10+offset,10,200+offset,200), KeyTex);
 			}
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveCrowbar == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveCrowbar == true)
 			{
 				if (GUI.Button(Rect.MinMaxRect(210+offset,10,400+offset,200), ""))
 					invitem = 2;
 				GUI.DrawTexture(Rect.MinMaxRect(210+offset,10,400+offset,200), CrowbarTex);
 			}
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveMap == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveMap == true)
 			{
 				if (GUI.Button(Rect.MinMaxRect(410+offset,10,600+offset,200), ""))
 					invitem = 3;
 					GUI.DrawTexture(Rect.MinMaxRect(410+offset,10,600+offset,200), PaperTex);
 			}
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HavePaper1 == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HavePaper1 == true)
 			{
 				if (GUI.Button(Rect.MinMaxRect(610+offset,10,800+offset,200), ""))
 					invitem = 4;
 					GUI.DrawTexture(Rect.MinMaxRect(610+offset,10,800+offset,200), PaperTex);
 			}
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HavePaper2 == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HavePaper2 == true)
 			{
 				if (GUI.Button(Rect.MinMaxRect(810+offset,10,1000+offset,200), ""))
 					invitem = 5;
 					GUI.DrawTexture(Rect.MinMaxRect(810+offset,10,1000+offset,200), PaperTex);
 			}
-			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == abc)
+			if (GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun == true)
 			{
 				if (GUI.Button(Rect.MinMaxRect(1010+offset,10,1200+offset,200), ""))
 					invitem = 6;

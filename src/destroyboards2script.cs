@@ -12,8 +12,7 @@ public void Start () {
 }
 
 public void Update () {
-	bool yesyesyes = true;
-	if (this.GetComponent<BasicUseObject>().act == yesyesyes)
+	if (this.GetComponent<BasicUseObject>().act == true)
 	{
 		snd.GetComponent<AudioSource>().Play();
 		boardparts.GetComponent<ParticleSystem>().Play();
