@@ -65,7 +65,7 @@ public class DisplayText : MonoBehaviour {
 			{
 			
 			
-				SwitchingObjectScript d = (SwitchingObjectScript) GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript));
+				SwitchingObjectScript d = GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>();
 			
 				d.WentDownHatch=true;
 			
@@ -79,13 +79,13 @@ public class DisplayText : MonoBehaviour {
 			
 			
 			
-			if(Input.GetButtonDown("use") && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonDown("use") && !GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive)
 			canadvance=true;
 			
 			
 			// A line advances on release, and only after a press seen while no menu is open. One
 			// press and release moves exactly one line.
-			if(Input.GetButtonUp("use") && canadvance==true && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonUp("use") && canadvance==true && !GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive)
 			{
 			i=i+1;
 			canadvance= false;

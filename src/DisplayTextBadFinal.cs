@@ -65,7 +65,7 @@ public class DisplayTextBadFinal : MonoBehaviour {
 			{
 			
 			
-				SwitchingObjectScript d = (SwitchingObjectScript) GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript));
+				SwitchingObjectScript d = GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>();
 			
 				d.WentDownHatch=true;
 			

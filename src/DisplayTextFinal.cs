@@ -50,7 +50,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			
 				// SwitchObject(Clone) must exist in the scene. GameObject.Find returns null
 				// otherwise, and the cast call then throws.
-				SwitchingObjectScript s = (SwitchingObjectScript) GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript));
+				SwitchingObjectScript s = GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>();
 			
 				s.fadein=2;
 				
@@ -71,7 +71,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			{
 			
 			
-				SwitchingObjectScript d = (SwitchingObjectScript) GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript));
+				SwitchingObjectScript d = GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>();
 			
 				d.WentDownHatch=true;
 			
@@ -87,11 +87,11 @@ public class DisplayTextFinal : MonoBehaviour {
 			
 			// Both press and release are ignored while the menu is active, so one press and
 			// release outside the menu moves one line.
-			if(Input.GetButtonDown("use") && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonDown("use") && !GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive)
 			canadvance=true;
 			
 			
-			if(Input.GetButtonUp("use") && canadvance==true && !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).menuactive)
+			if(Input.GetButtonUp("use") && canadvance==true && !GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive)
 			{
 			i=i+1;
 			canadvance= false;

@@ -14,7 +14,7 @@ public virtual void Update () {}
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-	(cam.GetComponent(typeof(BlurEffect)) as BlurEffect).amt = 1.0f;
+	cam.GetComponent<BlurEffect>().amt = 1.0f;
 	
 	
 	}

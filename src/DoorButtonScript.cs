@@ -12,7 +12,7 @@ public class DoorButtonScript : MonoBehaviour {
     public virtual void Update()
     {
         // act is cleared after handling, so each use toggles exactly once.
-        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == true))
+        if ((GetComponent<BasicUseObject>().act == true))
         {
             // When indicate is off, the button moves to local y 0.381893 and indicate is shown.
             // Using it again restores y 0.4389329 and hides indicate.
@@ -34,7 +34,7 @@ public class DoorButtonScript : MonoBehaviour {
 				transform.localPosition = dv2;
                 indicate.active = false;
             }
-            ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act = false;
+            GetComponent<BasicUseObject>().act = false;
             // The click sound plays in both directions.
             audio.Play();
         }

@@ -18,7 +18,7 @@ public class DoorControlScript : MonoBehaviour {
 
     public virtual void Update()
     {
-        if ((((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act == true))
+        if ((GetComponent<BasicUseObject>().act == true))
         {
             playanim = true;
             // Wraps from 2 back to 0.
@@ -27,7 +27,7 @@ public class DoorControlScript : MonoBehaviour {
             {
                 state = 0;
             }
-            ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act = false;
+            GetComponent<BasicUseObject>().act = false;
         }
         // playanim makes the arrow animation and sound run once per change, not every frame.
         if ((playanim == true))

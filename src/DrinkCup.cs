@@ -19,14 +19,14 @@ public class DrinkCup : MonoBehaviour {
 		
 		 // On use, this starts the DisplayText on this object and hides the cup. Clearing act
 		 // makes it run once per use.
-		 if (((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act==true)
+		 if (GetComponent<BasicUseObject>().act==true)
 		 {
-		 ((DisplayText)(GetComponent(typeof(DisplayText)))).act=true;
+		 GetComponent<DisplayText>().act=true;
 		 
 		 // Only the renderer is turned off. The object and its colliders stay.
 		 renderer.enabled=false;
 		 
-		 ((BasicUseObject)(GetComponent(typeof(BasicUseObject)))).act =false;
+		 GetComponent<BasicUseObject>().act =false;
 		 
 		 	UseButton.state = 2;
 		 

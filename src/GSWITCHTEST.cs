@@ -27,7 +27,7 @@ public GameObject cam;
 		// PlayerCam object with a GrayscaleEffect.
 		cam	= GameObject.Find("PlayerCam");
 		
-		(cam.GetComponent(typeof(GrayscaleEffect)) as GrayscaleEffect).textureRamp = tex;
+		cam.GetComponent<GrayscaleEffect>().textureRamp = tex;
 	
 	}
 

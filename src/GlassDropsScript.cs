@@ -17,7 +17,7 @@ public class GlassDropsScript : MonoBehaviour {
 	
 	
 	// Checked every frame, so emission follows safe at once: 0 while safe, 50 otherwise.
-	if(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe==true)
+	if(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().safe==true)
 	particleSystem.emissionRate=0;
 	
 	else

@@ -24,15 +24,15 @@ public class HealthTextTriggerScript : MonoBehaviour {
 	
 	// Messages trigger only after DonePoisonIntro and while not safe. SwitchObject(Clone) must
 	// exist, or Find returns null and this throws.
-	if((((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).DonePoisonIntro==true)
-	&& !((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).safe){
+	if((GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().DonePoisonIntro==true)
+	&& !GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().safe){
 	
 		// Below 75, 50 and 25 health, each message is shown once, as the done flags are never
 		// reset here. A drop from 80 to 20 sets all three in the same frame.
-		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=75) && h1done==false)
+		if(!(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().hlth>=75) && h1done==false)
 		{
 		
-		((DisplayText)(h1.GetComponent(typeof(DisplayText)))).act = true;
+		h1.GetComponent<DisplayText>().act = true;
 		
 		// Matches the state DisplayText holds while its box is up.
 		UseButton.state = 2;
@@ -40,20 +40,20 @@ public class HealthTextTriggerScript : MonoBehaviour {
 		
 		h1done =true;
 		}
-		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=50) && h2done==false)
+		if(!(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().hlth>=50) && h2done==false)
 		{
 		
-		((DisplayText)(h2.GetComponent(typeof(DisplayText)))).act = true;
+		h2.GetComponent<DisplayText>().act = true;
 		
 		UseButton.state = 2;
 		
 		
 		h2done =true;
 		}
-		if(!(((SwitchingObjectScript)(GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript)))).hlth>=25) && h3done==false)
+		if(!(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().hlth>=25) && h3done==false)
 		{
 		
-		((DisplayText)(h3.GetComponent(typeof(DisplayText)))).act = true;
+		h3.GetComponent<DisplayText>().act = true;
 		
 		UseButton.state = 2;
 		

@@ -19,7 +19,7 @@ public bool runplaying;
 	
 		// Requires an object named Player with RunButton and CharacterMotor. The flags make each
 		// loop start only once, not restart every frame.
-		if((GameObject.Find("Player").GetComponent(typeof(RunButton)) as RunButton).running==true){
+		if(GameObject.Find("Player").GetComponent<RunButton>().running==true){
 	
 		
 	
@@ -51,7 +51,7 @@ public bool runplaying;
 		
 		// This check comes after the branch above. While standing still, the loop started there is
 		// stopped in the same frame and both flags return to false.
-		if((GameObject.Find("Player").GetComponent(typeof(CharacterMotor)) as CharacterMotor).inputMoveDirection==Vector3.zero)
+		if(GameObject.Find("Player").GetComponent<CharacterMotor>().inputMoveDirection==Vector3.zero)
 		
 			{
 			walksound.audio.Stop();

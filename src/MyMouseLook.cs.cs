@@ -42,11 +42,11 @@ public class MyMouseLook : MonoBehaviour
 	{
 	// Look input applies only while neither the inventory nor the menu is open; otherwise the view
 	// holds still.
-	if((!((UseButton)GameObject.FindWithTag("MainCamera").camera.GetComponent(typeof(UseButton))).invactive)&&(!((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).menuactive))
+	if((!GameObject.FindWithTag("MainCamera").camera.GetComponent<UseButton>().invactive)&&(!GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive))
 	{
-		lookSensitivity=((MenuVariableExchange)GameObject.Find("MainMenu").GetComponent(typeof(MenuVariableExchange))).sensitivityholder;
+		lookSensitivity=GameObject.Find("MainMenu").GetComponent<MenuVariableExchange>().sensitivityholder;
 		yRotation += Input.GetAxis("Mouse X") * lookSensitivity;
-		if (((MenuVariableExchange)GameObject.Find("MainMenu").GetComponent(typeof(MenuVariableExchange))).invertholder == false)
+		if (GameObject.Find("MainMenu").GetComponent<MenuVariableExchange>().invertholder == false)
 		{
 			xRotation -= Input.GetAxis("Mouse Y") * lookSensitivity;
 		}

@@ -16,11 +16,11 @@ public class PickUpCrowbar : MonoBehaviour
 	{
 	// Using it removes punch, records the crowbar and destroys this object so it fires once; the
 	// sound plays on snd, not here.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		Destroy(punch);
 		snd.audio.Play();
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HaveCrowbar = true;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveCrowbar = true;
 		Destroy(gameObject);
 	}
 	}

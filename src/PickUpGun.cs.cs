@@ -22,15 +22,15 @@ public class PickUpGun : MonoBehaviour
 	{
 	// One use plays the sound and music, shows the text, records the gun and sets aiguy chasing;
 	// destroying this object keeps it from repeating.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		snd.audio.Play();
 		mus.audio.Play();
-		((FadeInSpindleMusic)snd.GetComponent(typeof(FadeInSpindleMusic))).iamplaying = true;
-		((DisplayText)ob.GetComponent(typeof(DisplayText))).act = true;
+		snd.GetComponent<FadeInSpindleMusic>().iamplaying = true;
+		ob.GetComponent<DisplayText>().act = true;
 		UseButton.state = 2;
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HaveGun = true;
-		((AI)aiguy.GetComponent(typeof(AI))).chase = true;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveGun = true;
+		aiguy.GetComponent<AI>().chase = true;
 		Destroy(gameObject);
 	}
 	}

@@ -15,11 +15,11 @@ public class PickUpKey : MonoBehaviour
 	public virtual void Update()
 	{
 	// The sound plays on snd, not here. Destroying this object records the key only once.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		Destroy(punch);
 		snd.audio.Play();
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HaveKey = true;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveKey = true;
 		Destroy(gameObject);
 	}
 	}

@@ -13,10 +13,10 @@ public class PickUpMap : MonoBehaviour
 	public virtual void Update()
 	{
 	// The sound plays on snd, so it keeps going after this object is destroyed.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		snd.audio.Play();
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HaveMap = true;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HaveMap = true;
 		Destroy(gameObject);
 	}
 	}

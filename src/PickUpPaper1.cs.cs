@@ -13,10 +13,10 @@ public class PickUpPaper1 : MonoBehaviour
 	public virtual void Update()
 	{
 	// The sound plays on snd, so it keeps going after this object is destroyed.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		snd.audio.Play();
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).HavePaper1 = true;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().HavePaper1 = true;
 		Destroy(gameObject);
 	}
 	}

@@ -10,10 +10,10 @@ public class PlaysoundOnAction : MonoBehaviour
 	
 	public virtual void Update()
 	{
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==true)
+	if(GetComponent<BasicUseObject>().act==true)
 	{
 		audio.Play();
-		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act=false;
+		GetComponent<BasicUseObject>().act=false;
 	}
 	}
 }

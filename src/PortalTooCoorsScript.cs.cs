@@ -22,7 +22,7 @@ public class PortalTooCoorsScript : MonoBehaviour
 	public virtual void Update()
 	{
 	// A use plays the sound once; the teleport waits until it ends.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		if(!played)
 		{
@@ -44,7 +44,7 @@ public class PortalTooCoorsScript : MonoBehaviour
 		GameObject.Find("Player").transform.position = pos;
 		// Resetting played and act lets a later use teleport again.
 		played = false;
-		((BasicUseObject)GetComponent(typeof(BasicUseObject))).act = false;
+		GetComponent<BasicUseObject>().act = false;
 	}
 	}
 }

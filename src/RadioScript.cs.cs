@@ -13,7 +13,7 @@ public class RadioScript : MonoBehaviour
 	public virtual void Update()
 	{
 	// The radio starts only once; isplaying is never cleared here.
-	if((((BasicUseObject)GetComponent(typeof(BasicUseObject))).act==true)&&(isplaying==false))
+	if((GetComponent<BasicUseObject>().act==true)&&(isplaying==false))
 	{
 		audio.Play();
 		isplaying = true;

@@ -27,12 +27,12 @@ public class RogerTextTrigger : MonoBehaviour
 	{
 	// The timer counts only while the menu is closed. When i passes tim, the note shows once,
 	// guarded by activated.
-	if(((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).menuactive==false)
+	if(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().menuactive==false)
 	{
 		i += Time.deltaTime;
 		if ((i > tim) && (activated == false))
 		{
-			((DisplayRogerNoteText)ob.GetComponent(typeof(DisplayRogerNoteText))).act = true;
+			ob.GetComponent<DisplayRogerNoteText>().act = true;
 			UseButton.state = 2;
 			activated = true;
 		}

@@ -20,13 +20,13 @@ public class SafeObjectScript : MonoBehaviour
 		// DonePoisonIntro; every entry sets safe.
 		if(other.tag=="Player")
 		{
-			if(((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).DonePoisonIntro==false)
+			if(GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().DonePoisonIntro==false)
 			{
-				((DisplayText)ob.GetComponent(typeof(DisplayText))).act = true;
+				ob.GetComponent<DisplayText>().act = true;
 				UseButton.state = 2;
-				((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).DonePoisonIntro = true;
+				GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().DonePoisonIntro = true;
 			}
-			((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).safe = true;
+			GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().safe = true;
 		}
 	}
 
@@ -35,7 +35,7 @@ public class SafeObjectScript : MonoBehaviour
 	// When the player leaves, safe is cleared.
 	if(other.tag=="Player")
 	{
-		((SwitchingObjectScript)GameObject.Find("SwitchObject(Clone)").GetComponent(typeof(SwitchingObjectScript))).safe = false;
+		GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>().safe = false;
 	}
 	}
 }

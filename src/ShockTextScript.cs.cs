@@ -19,7 +19,7 @@ public class ShockTextScript : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter( Collider other )
 	{
-		((DisplayText)ob.GetComponent(typeof(DisplayText))).act = true;
+		ob.GetComponent<DisplayText>().act = true;
 		UseButton.state = 2;
 		Destroy(gameObject);
 	}

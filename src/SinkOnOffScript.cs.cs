@@ -16,7 +16,7 @@ public class SinkOnOffScript : MonoBehaviour
 	{
 	// Water runs only while act is true. isplaying stops the sound restarting every frame;
 	// otherwise emission and sound stop.
-	if(((BasicUseObject)GetComponent(typeof(BasicUseObject))).act == true)
+	if(GetComponent<BasicUseObject>().act == true)
 	{
 		if(isplaying == false)
 		{

@@ -20,7 +20,7 @@ public class SpikeButtonScript : MonoBehaviour
     {
         // Fires once per object: spikeused latches after the first press, so later act values are
         // ignored until the field is reset.
-        if ((((BasicUseObject)(object)GetComponent(typeof(BasicUseObject)))).act == true && !spikeused)
+        if (GetComponent<BasicUseObject>().act == true && !spikeused)
         {
             // Moves the button along local z to show it pressed; the spike animation and both
             // sounds start on the same frame.

@@ -22,10 +22,10 @@ public class SpindleKillPlayer : MonoBehaviour
         print("lol");
         // Only objects tagged Enemy count, and the played flag on PlayerDieScript keeps the death
         // sound from replaying on later hits.
-        if (collision.gameObject.tag == "Enemy" && !((((PlayerDieScript)(object)GameObject.Find("PlayerDieObject").GetComponent(typeof(PlayerDieScript)))).played))
+        if (collision.gameObject.tag == "Enemy" && !GameObject.Find("PlayerDieObject").GetComponent<PlayerDieScript>().played)
         {
             GameObject.Find("PlayerDieObject").audio.Play();
-            ((((PlayerDieScript)(object)GameObject.Find("PlayerDieObject").GetComponent(typeof(PlayerDieScript)))).played) = true;
+            GameObject.Find("PlayerDieObject").GetComponent<PlayerDieScript>().played = true;
         }
     }
 

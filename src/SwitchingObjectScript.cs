@@ -79,7 +79,7 @@ public class SwitchingObjectScript : MonoBehaviour
             GameObject plr = GameObject.Find("Player");
             plr.transform.position = new Vector3(changex, changey, changez);
             plr.transform.eulerAngles = new Vector3(0, changerot, 0);
-            MyMouseLook look = (MyMouseLook)plr.GetComponent(typeof(MyMouseLook));
+            MyMouseLook look = plr.GetComponent<MyMouseLook>();
             look.yRotation = look.currentYRotation = changerot;
             changecoors = false;
         }
@@ -147,7 +147,7 @@ public class SwitchingObjectScript : MonoBehaviour
         {
             if (TimeForLooping == true)
             {
-                ((((DisplayTextFinal)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayTextFinal)))).act) = true;
+                GameObject.Find("IntroText2").GetComponent<DisplayTextFinal>().act = true;
                 UseButton.state = 2;
             }
             if (FirstTimeIsland == true) Destroy(GameObject.Find("IntroTextTrigger"));
@@ -198,9 +198,9 @@ public class SwitchingObjectScript : MonoBehaviour
         {
             if (TimeForLooping == true)
             {
-                ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
+                GameObject.Find("IntroText2").GetComponent<DisplayText>().act = true;
                 UseButton.state = 2;
-                (((ActivateScareBillboardsScript)(object)GameObject.Find("AS").GetComponent(typeof(ActivateScareBillboardsScript)))).activatebillboards();
+                GameObject.Find("AS").GetComponent<ActivateScareBillboardsScript>().activatebillboards();
             }
             if (FirstTimeHell == true) Destroy(GameObject.Find("IntroTextTrigger"));
             if (HavePaper2 == true)
@@ -238,7 +238,7 @@ public class SwitchingObjectScript : MonoBehaviour
             if (FirstTimeStars == true) Destroy(GameObject.Find("IntroTextTrigger"));
             if (TimeForLooping == true)
             {
-                ((((DisplayText)(object)GameObject.Find("IntroText2").GetComponent(typeof(DisplayText)))).act) = true;
+                GameObject.Find("IntroText2").GetComponent<DisplayText>().act = true;
                 UseButton.state = 2;
             }
             FirstTimeStars = true;

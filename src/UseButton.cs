@@ -97,7 +97,7 @@ public class UseButton : MonoBehaviour
 					ObjectHolding.renderer.enabled = false;
 					ObjectHolding.collider.enabled = false;
 					// Every PickUp object needs a Rigidbody, or this line fails.
-					rigid = ObjectHolding.GetComponent(typeof(Rigidbody)) as Rigidbody;
+					rigid = ObjectHolding.GetComponent<Rigidbody>();
 					rigid.constraints = RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePosition;
 				}
 				// SeeText casts up to 5000 units but fires only within that object's own dist.
@@ -144,7 +144,7 @@ public class UseButton : MonoBehaviour
 					{
 						// The throw undoes the pickup: unfreeze, show, enable the collider, push
 						// with throwstrength and a fixed spin, then unparent.
-						rigid = ObjectHolding.GetComponent(typeof(Rigidbody)) as Rigidbody;
+						rigid = ObjectHolding.GetComponent<Rigidbody>();
 						rigid.constraints = RigidbodyConstraints.None;
 						ObjectHolding.renderer.enabled = true;
 						ObjectHolding.collider.enabled = true;
