@@ -167,16 +167,16 @@ public class UseButton : MonoBehaviour
 		
 		// The GUI is laid out in a 1920x1080 space and scaled to the screen. At 1280x720, for
 		// example, both axes scale by 2/3.
-		var optimalheight=1920f;
-		var optimalwidth=1080f;
+		var optimalwidth=1920f;
+		var optimalheight=1080f;
 		//rescaling stuff for support of higher resoloutions
 		Vector3 scale;
 		Vector3 fwd = transform.TransformDirection(Vector3.forward);
 		
 		
 		RaycastHit hit;
-		scale.x = Screen.width/optimalheight;
-		scale.y = Screen.height/optimalwidth;
+		scale.x = Screen.width/optimalwidth;
+		scale.y = Screen.height/optimalheight;
 		scale.z = 1;
 		// The previous matrix is restored at the end of OnGUI.
 		Matrix4x4 svMat = GUI.matrix;
