@@ -54,8 +54,6 @@ public void OnGUI ()
 	
 	        Vector3 sc = new Vector3(0, 0, 0);
 	        
-	        Vector3 forwardDir = this.transform.TransformDirection(Vector3.forward);
-		    RaycastHit hit;
 	 		sc.x = Screen.width / xsc;
 	        sc.y = Screen.height / ysc;
 	        sc.z = 1;

@@ -18,19 +18,15 @@ public class DoorButtonScript : MonoBehaviour {
             // Using it again restores y 0.4389329 and hides indicate.
             if ((!indicate.active))
             {
-				float d = 0.381893f;
                 Vector3 dv = transform.localPosition;
-				float t = d;
-				dv.y = t;
+				dv.y = 0.381893f;
 				transform.localPosition = dv;
                 indicate.active = true;
             }
             else
             {
-				float d = 0.4389329f;
                 Vector3 dv2 = transform.localPosition;
-				float t = d;
-				dv2.y = t;
+				dv2.y = 0.4389329f;
 				transform.localPosition = dv2;
                 indicate.active = false;
             }

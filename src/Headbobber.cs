@@ -54,16 +54,14 @@ public class Headbobber : MonoBehaviour {
             float translateY = (midpoint + translateChange);
 
             Vector3 v = transform.localPosition;
-			float t = translateY;
-			v.y = t;
+			v.y = translateY;
 			transform.localPosition = v;
         }
         else
         {
             float translateY = midpoint;
             Vector3 v = transform.localPosition;
-			float t = translateY;
-			v.y = t;
+			v.y = translateY;
 			transform.localPosition = v;
         }
     }

@@ -24,15 +24,9 @@ public class SpikeButtonScript : MonoBehaviour
         {
             // Moves the button along local z to show it pressed; the spike animation and both
             // sounds start on the same frame.
-            float a = ((float)0.3408051);
-            Vector3 c = transform.localPosition;
-            float d;
-            c.z = d = a;
-            Transform t;
-            Vector3 e;
-            t = transform;
-            e = c;
-            t.localPosition = e;
+            Vector3 pos = transform.localPosition;
+            pos.z = 0.3408051f;
+            transform.localPosition = pos;
             spikeon.animation.Play();
             ssound.audio.Play();
             audio.Play();

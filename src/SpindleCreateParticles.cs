@@ -26,15 +26,10 @@ public class SpindleCreateParticles : MonoBehaviour
     /// </summary>
     public virtual void makeparts()
     {
-        float x;
-        float y;
-        float z;
-        x = transform.position.x;
-        y = transform.position.y + (((float)1.6));
-        z = transform.position.z;
-        Vector3 a;
-        a = new Vector3(x, y, z);
-        Instantiate(partpre, a, Quaternion.identity);
+        float x = transform.position.x;
+        float y = transform.position.y + 1.6f;
+        float z = transform.position.z;
+        Instantiate(partpre, new Vector3(x, y, z), Quaternion.identity);
         doparts = false;
     }
 

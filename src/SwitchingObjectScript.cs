@@ -88,51 +88,30 @@ public class SwitchingObjectScript : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        float screenwidth = ((float)1920);
-        float screenheight = ((float)1080);
-        Vector3 spos;
-        spos = new Vector3();
-        Vector3 fwd = transform.TransformDirection(Vector3.forward);
-        RaycastHit hit;
-        hit = new RaycastHit();
+        float screenwidth = 1920f;
+        float screenheight = 1080f;
+        Vector3 scale = new Vector3();
         // The GUI is drawn in a 1920x1080 virtual space and scaled to the real screen; on a
         // 960x540 screen the scale is 0.5 on each axis.
-        spos.x = (((float)Screen.width)) / screenwidth;
-        spos.y = (((float)Screen.height)) / screenheight;
-        spos.z = 1;
-        Matrix4x4 svMat;
-        svMat = GUI.matrix;
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, spos);
+        scale.x = Screen.width / screenwidth;
+        scale.y = Screen.height / screenheight;
+        scale.z = 1;
+        Matrix4x4 svMat = GUI.matrix;
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
         // fadein only falls while strictly between 0 and 2, losing deltaTime/fadespeed per frame
         // (on the repaint call alone, as OnGUI can run several times a frame); at fadespeed 5 it
         // goes from 1 to 0 in about five seconds. Once at or below 0 it stops, and a value of 2 or
         // more freezes it.
         if (Event.current.type == EventType.Repaint && !(fadein <= 0) && !(fadein >= 2)) fadein -= Time.deltaTime / fadespeed;
-        float uno;
-        uno = fadein;
-        Color col;
-        int ddd;
-        Color yyy;
-        float zzz;
-        col = GUI.color;
-        zzz = uno;
-        yyy = GUI.color;
-        ((yyy.a)) = zzz;
-        Color qqq;
+        Color col = GUI.color;
+        col.a = fadein;
         // The fadein value becomes the alpha of the full-screen btex overlay, so the level appears
         // as the cover fades.
-        GUI.color = qqq = yyy;
-        GUI.DrawTexture(Rect.MinMaxRect(((float)0), ((float)0), ((float)1920), ((float)1080)), btex);
-        ddd = 1;
-        Color bbb;
-        Color nnn;
-        float iii;
-        bbb = GUI.color;
-        iii = ddd;
-        nnn = GUI.color;
-        ((nnn.a)) = iii;
-        Color mmm;
-        GUI.color = mmm = nnn;
+        GUI.color = col;
+        GUI.DrawTexture(Rect.MinMaxRect(0, 0, 1920, 1080), btex);
+        col = GUI.color;
+        col.a = 1;
+        GUI.color = col;
         GUI.matrix = svMat;
     }
 
