@@ -49,7 +49,7 @@ public class DisplayTextFinal : MonoBehaviour {
 			if(dialogue[i]=="#"){
 			
 				// SwitchObject(Clone) must exist in the scene. GameObject.Find returns null
-				// otherwise, and the cast call then throws.
+				// otherwise, and the GetComponent call then throws.
 				SwitchingObjectScript s = GameObject.Find("SwitchObject(Clone)").GetComponent<SwitchingObjectScript>();
 			
 				s.fadein=2;
