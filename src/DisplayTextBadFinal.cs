@@ -121,18 +121,18 @@ public class DisplayTextBadFinal : MonoBehaviour {
 			float x = 1920.0f;
 			float y = 1080.0f;
 	
-		Vector3 toRight = new Vector3(0, 0, 0); 
+		Vector3 scale = new Vector3(0, 0, 0); 
 	
-			toRight.x = Screen.width / x;
-			toRight.y = Screen.height / y;
-			toRight.z= 1.0f;
+			scale.x = Screen.width / x;
+			scale.y = Screen.height / y;
+			scale.z= 1.0f;
 			// Store current matrix
 		
 	
 	Matrix4x4 oldMatrix = GUI.matrix;
 	
 	// Scale GUI rendering to the screen size
-	GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, toRight);
+	GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 	
 	style.alignment = TextAnchor.UpperLeft;
 	
