@@ -147,7 +147,6 @@ namespace UnityEngine
         public string tag => owner.tag;
         public override string name { get => owner.name; set => owner.name = value; }
 
-        public Component GetComponent(Type type) => owner.GetComponent(type);
         public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
 
         public AudioSource audio => owner.audio;
