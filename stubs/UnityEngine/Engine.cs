@@ -34,9 +34,7 @@ namespace UnityEngine
             touching.Clear();
             levelToLoad = null;
             Input.Clear();
-            GUI.Labels.Clear();
-            GUI.Textures.Clear();
-            GUI.TextureRects.Clear();
+            GUI.Clear();
             Random.rng = new System.Random(1);
             Time.deltaTime = 0;
             AudioListener.volume = 1;
@@ -57,9 +55,7 @@ namespace UnityEngine
             foreach (GameObject o in objects.Where(o => o.live).ToList())
                 foreach (Component c in o.components.ToList()) c.Advance(dt);
             Touch();
-            GUI.Labels.Clear();
-            GUI.Textures.Clear();
-            GUI.TextureRects.Clear();
+            GUI.Clear();
             foreach (MonoBehaviour b in Behaviours().Where(b => b.started && b.enabled))
             {
                 GUI.matrix = Matrix4x4.identity;

@@ -53,6 +53,14 @@ namespace UnityEngine
         public static Color color = Color.white;
         public static Matrix4x4 matrix = Matrix4x4.identity;
 
+        // Forgets what the last frame drew.
+        internal static void Clear()
+        {
+            Labels.Clear();
+            Textures.Clear();
+            TextureRects.Clear();
+        }
+
         public static void DrawTexture(Rect position, Texture image)
         {
             if (image == null) return;
